@@ -1,10 +1,14 @@
+[assembly: global::System.Data.Entity.Core.Objects.DataClasses.EdmSchemaAttribute()]
+[assembly: global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipAttribute("NorthwindModel", "FK_Orders_Customers", "Customers", global::System.Data.Entity.Core.Metadata.Edm.RelationshipMultiplicity.ZeroOrOne, typeof(Hierarchy_WCFService.Web.Customer), "Orders", global::System.Data.Entity.Core.Metadata.Edm.RelationshipMultiplicity.Many, typeof(Hierarchy_WCFService.Web.Order), true)]
+[assembly: global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipAttribute("NorthwindModel", "FK_Orders_Orders", "Orders", global::System.Data.Entity.Core.Metadata.Edm.RelationshipMultiplicity.One, typeof(Hierarchy_WCFService.Web.Order), "Orders1", global::System.Data.Entity.Core.Metadata.Edm.RelationshipMultiplicity.ZeroOrOne, typeof(Hierarchy_WCFService.Web.Order), true)]
+
 namespace Hierarchy_WCFService.Web
 {
     using System;
     using System.ComponentModel;
-    using System.Data.EntityClient;
-    using System.Data.Objects;
-    using System.Data.Objects.DataClasses;
+    using System.Data.Entity.Core.EntityClient;
+    using System.Data.Entity.Core.Objects;
+    using System.Data.Entity.Core.Objects.DataClasses;
     using System.Runtime.Serialization;
     using System.Xml.Serialization;
     
@@ -126,7 +130,7 @@ namespace Hierarchy_WCFService.Web
                     this.ReportPropertyChanging("CustomerID");
                     // Passing false declares the key non-nullable, so assigning null throws
                     // instead of storing it.
-                    this._CustomerID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
+                    this._CustomerID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
                     this.ReportPropertyChanged("CustomerID");
                 }
             }
