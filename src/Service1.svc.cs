@@ -36,9 +36,7 @@ namespace Hierarchy_WCFService.Web
             var context = new NorthwindEntities();
 
             // Only builds the query; it runs when enumerated.
-            var order = context.Orders.OrderBy(o => o.OrderID);
-
-            return order;
+            return context.Orders.OrderBy(o => o.OrderID);
         }
     }
 }
